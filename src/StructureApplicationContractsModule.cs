@@ -1,0 +1,3 @@
+namespace Zalvotia.Ics.Structure;
+
+public class StructureApplicationContractsModule : AbpModule;
