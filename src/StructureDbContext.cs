@@ -1,4 +1,5 @@
 using Zalvotia.Ics.Structure.Infos;
+using Zalvotia.Ics.Structure.Records;
 
 namespace Zalvotia.Ics.Structure;
 
@@ -6,4 +7,8 @@ public class StructureDbContext(DbContextOptions<StructureDbContext> options) : 
 {
     public DbSet<StructureInfo> StructureInfos { get; set; }
     public DbSet<StructureClient> StructureClients { get; set; }
+    public DbSet<StructureRecord> StructureRecords { get; set; }
+    public DbSet<StructureAlarmRecord> StructureAlarmRecords { get; set; }
+    public DbSet<StructureStrainData> StructureStrainData { get; set; }
+    public DbSet<StructureStrainAlarmRecord> StructureStrainAlarmRecords { get; set; }
 }
